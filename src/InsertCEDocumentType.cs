@@ -1,0 +1,43 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Metadata;
+using Data.Context.DbContexts;
+
+#nullable disable
+
+#pragma warning disable CA1814 // Prefer jagged arrays over multidimensional
+
+namespace Migrations.Sqlite.Data.Migrations
+{
+    /// <inheritdoc />
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260518093444_InsertCEDocumentType")]
+    public partial class InsertCEDocumentType : Migration
+    {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder mb)
+        {
+            // The new row is written with only Description and DocumentTypeType. Any other columns
+            // take their database defaults, so Down can locate this row only through the "32"
+            // code.
+            mb.InsertData(
+                table: "DocumentTypes",
+                columns: new[] { "Description", "DocumentTypeType" },
+                values: new object[,]
+                {
+                    { "Consulta Electrónica de Factura de Venta", "32" }
+                });
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder mb)
+        {
+            // This removes every DocumentTypes row whose DocumentTypeType is "32", including any
+            // row that held that code before Up ran.
+            mb.DeleteData(
+                table: "DocumentTypes",
+                keyColumn: "DocumentTypeType",
+                keyValue: "32");
+        }
+    }
+}
