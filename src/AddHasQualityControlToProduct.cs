@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Shared.Data.DbContexts;
+using Data.Context.DbContexts;
 
 #nullable disable
 
@@ -12,5 +12,23 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250509045547_AddHasQualityControlToProduct")]
     public partial class AddHasQualityControlToProduct : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "HasQualityControl",
+                table: "Product",
+                type: "INTEGER",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "HasQualityControl",
+                table: "Product");
+        }
     }
 }

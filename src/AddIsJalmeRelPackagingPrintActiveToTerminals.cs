@@ -11,5 +11,23 @@ namespace Migrations.Sqlite.Data.Migrations
     /// <inheritdoc />
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals : Migration
     {
+        /// <inheritdoc />
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.AddColumn<bool>(
+                name: "IsJalmeRelPackagingPrintActive",
+                table: "Terminals",
+                type: "INTEGER",
+                nullable: false,
+                defaultValue: false);
+        }
+
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropColumn(
+                name: "IsJalmeRelPackagingPrintActive",
+                table: "Terminals");
+        }
     }
 }

@@ -3,7 +3,7 @@ namespace Migrations.Sqlite.Data.Migrations;
 using System;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Shared.Data.DbContexts;
+using global::Data.Context.DbContexts;
 
 /// <inheritdoc />
 [DbContext(typeof(AppDbContext))]

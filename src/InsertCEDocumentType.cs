@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Metadata;
@@ -38,6 +39,19 @@ namespace Migrations.Sqlite.Data.Migrations
                 table: "DocumentTypes",
                 keyColumn: "DocumentTypeType",
                 keyValue: "32");
+        }
+
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // InsertData names no column types, so SQLite takes them from this table.
+            modelBuilder.Entity("DocumentTypes", b =>
+            {
+                b.Property<int>("Id").ValueGeneratedOnAdd();
+                b.Property<string>("Description").HasColumnType("TEXT");
+                b.Property<string>("DocumentTypeType").HasColumnType("TEXT");
+                b.HasKey("Id");
+            });
         }
     }
 }

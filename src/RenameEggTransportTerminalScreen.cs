@@ -1,7 +1,7 @@
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
-using Shared.Data.DbContexts;
+using Data.Context.DbContexts;
 
 #nullable disable
 
@@ -9,5 +9,25 @@ namespace Migrations.Sqlite.Data.Migrations {
 	[DbContext(typeof(AppDbContext))]
 	[Migration("20250506153752_RenameEggTransportTerminalScreen")]
 	public partial class RenameEggTransportTerminalScreen : Migration {
+		/// <inheritdoc />
+		protected override void Up(MigrationBuilder migrationBuilder) {
+			RenameScreen(migrationBuilder, "Transport", "EggTransport");
+		}
+
+		/// <inheritdoc />
+		protected override void Down(MigrationBuilder migrationBuilder) {
+			RenameScreen(migrationBuilder, "EggTransport", "Transport");
+		}
+
+		private static void RenameScreen(MigrationBuilder migrationBuilder, string name, string newName) {
+			migrationBuilder.UpdateData(
+				table: "TerminalScreens",
+				keyColumns: new[] { "Name" },
+				keyColumnTypes: new[] { "TEXT" },
+				keyValues: new object[] { name },
+				columns: new[] { "Name" },
+				columnTypes: new[] { "TEXT" },
+				values: new object[] { newName });
+		}
 	}
 }
