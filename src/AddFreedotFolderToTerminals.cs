@@ -24,5 +24,16 @@ namespace Migrations.Sqlite.Data.Migrations
                 name: "FreedotFolder",
                 table: "Terminals");
         }
+
+        /// <inheritdoc />
+        protected override void BuildTargetModel(global::Microsoft.EntityFrameworkCore.ModelBuilder modelBuilder)
+        {
+            // AddJalmeRelUseAltPackingCenterCodeToBOM's Down rebuilds this table from this model.
+            modelBuilder.Entity("ExternalJalmeRelBillOfMaterial", b =>
+            {
+                b.Property<int>("Id").ValueGeneratedOnAdd();
+                b.HasKey("Id");
+            });
+        }
     }
 }

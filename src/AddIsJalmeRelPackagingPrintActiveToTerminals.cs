@@ -29,5 +29,19 @@ namespace Migrations.Sqlite.Data.Migrations
                 name: "IsJalmeRelPackagingPrintActive",
                 table: "Terminals");
         }
+
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // InsertCEDocumentType's Down deletes by a key with no column type, so SQLite takes it
+            // from this table.
+            modelBuilder.Entity("DocumentTypes", b =>
+            {
+                b.Property<int>("Id").ValueGeneratedOnAdd();
+                b.Property<string>("Description").HasColumnType("TEXT");
+                b.Property<string>("DocumentTypeType").HasColumnType("TEXT");
+                b.HasKey("Id");
+            });
+        }
     }
 }

@@ -1,4 +1,5 @@
 using Data.Context.DbContexts;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
@@ -33,6 +34,19 @@ namespace Migrations.Sqlite.Data.Migrations
             migrationBuilder.DropColumn(
                 name: "UseAltPackingCenterCode",
                 table: "ExternalJalmeRelBillOfMaterial");
+        }
+
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // AddIsJalmeRelPackagingPrintActiveToTerminals' Down rebuilds Terminals from this
+            // model, so it lists every column that the table keeps.
+            modelBuilder.Entity("Terminals", b =>
+            {
+                b.Property<int>("Id").ValueGeneratedOnAdd();
+                b.Property<string>("FreedotFolder").HasColumnType("TEXT");
+                b.HasKey("Id");
+            });
         }
     }
 }

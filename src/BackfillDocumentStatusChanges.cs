@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
@@ -22,6 +23,17 @@ namespace Migrations.Sqlite.Data.Migrations
         protected override void Down(MigrationBuilder migrationBuilder)
         {
             // Backfilled rows can't be told apart from recorded status changes, so they are kept.
+        }
+
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // AddFreedotFolderToTerminals' Down rebuilds Terminals from this model.
+            modelBuilder.Entity("Terminals", b =>
+            {
+                b.Property<int>("Id").ValueGeneratedOnAdd();
+                b.HasKey("Id");
+            });
         }
     }
 }

@@ -12,5 +12,22 @@ namespace Migrations.Sqlite.Data.Migrations
     [Migration("20250516011507_CreateSupplierProductTypeTable")]
     public partial class CreateSupplierProductTypeTable : Migration
     {
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // CreateProductPackagingAndProductPackagingLine's Down rebuilds these tables from this model.
+            foreach (var name in new[]
+            {
+                "StockInOpname", "StockReconciliation", "StockIn", "StockOutHistory", "StockMovement",
+                "SalesOrder", "PurchaseOrder", "ProductPackaging", "PackagingType", "InventoryCount",
+            })
+            {
+                modelBuilder.Entity(name, b =>
+                {
+                    b.Property<int>("Id").ValueGeneratedOnAdd();
+                    b.HasKey("Id");
+                });
+            }
+        }
     }
 }

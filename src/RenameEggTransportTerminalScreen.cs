@@ -29,5 +29,14 @@ namespace Migrations.Sqlite.Data.Migrations {
 				columnTypes: new[] { "TEXT" },
 				values: new object[] { newName });
 		}
+
+		/// <inheritdoc />
+		protected override void BuildTargetModel(ModelBuilder modelBuilder) {
+			// AddHasQualityControlToProduct's Down rebuilds Product from this model.
+			modelBuilder.Entity("Product", b => {
+				b.Property<int>("Id").ValueGeneratedOnAdd();
+				b.HasKey("Id");
+			});
+		}
 	}
 }

@@ -34,5 +34,19 @@ namespace Migrations.Sqlite.Data.Migrations
                 table: "ProductionRunSupplies",
                 newName: "TracksStr");
         }
+
+        /// <inheritdoc />
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+            // RenameTrackGroupLaneMappingStrToZoneLaneMappingStrInEggGrader's Down creates the old
+            // index again from this table.
+            modelBuilder.Entity("EggGraders", b =>
+            {
+                b.Property<int>("Id").ValueGeneratedOnAdd();
+                b.Property<string>("TrackGroupLaneMappingStr").HasColumnType("TEXT");
+                b.HasKey("Id");
+                b.HasIndex("TrackGroupLaneMappingStr");
+            });
+        }
     }
 }
