@@ -16,12 +16,12 @@ namespace Migrations.Sqlite.Data.Migrations
     public partial class InsertCEDocumentType : Migration
     {
         /// <inheritdoc />
-        protected override void Up(MigrationBuilder mb)
+        protected override void Up(MigrationBuilder migrationBuilder)
         {
             // The new row is written with only Description and DocumentTypeType. Any other columns
             // take their database defaults, so Down can locate this row only through the "32"
             // code.
-            mb.InsertData(
+            migrationBuilder.InsertData(
                 table: "DocumentTypes",
                 columns: new[] { "Description", "DocumentTypeType" },
                 values: new object[,]
@@ -31,11 +31,11 @@ namespace Migrations.Sqlite.Data.Migrations
         }
 
         /// <inheritdoc />
-        protected override void Down(MigrationBuilder mb)
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
             // This removes every DocumentTypes row whose DocumentTypeType is "32", including any
             // row that held that code before Up ran.
-            mb.DeleteData(
+            migrationBuilder.DeleteData(
                 table: "DocumentTypes",
                 keyColumn: "DocumentTypeType",
                 keyValue: "32");
