@@ -1,14 +1,19 @@
 #pragma warning disable CS1591
 
+using Data.Context.DbContexts;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Migrations;
+
 namespace Migrations.Sqlite.Data.Migrations
 {
     /// <inheritdoc />
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(global::Data.Context.DbContexts.AppDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.Migration("20260511131929_AddFreedotFolderToTerminals")]
-    public partial class AddFreedotFolderToTerminals : Microsoft.EntityFrameworkCore.Migrations.Migration
+    [DbContext(typeof(AppDbContext))]
+    [Migration("20260511131929_AddFreedotFolderToTerminals")]
+    public partial class AddFreedotFolderToTerminals : Migration
     {
         /// <inheritdoc />
-        protected override void Up(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Up(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.AddColumn<string>(
                 name: "FreedotFolder",
@@ -18,7 +23,7 @@ namespace Migrations.Sqlite.Data.Migrations
         }
 
         /// <inheritdoc />
-        protected override void Down(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        protected override void Down(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropColumn(
                 name: "FreedotFolder",
@@ -26,7 +31,7 @@ namespace Migrations.Sqlite.Data.Migrations
         }
 
         /// <inheritdoc />
-        protected override void BuildTargetModel(global::Microsoft.EntityFrameworkCore.ModelBuilder modelBuilder)
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
         {
             // AddJalmeRelUseAltPackingCenterCodeToBOM's Down rebuilds this table from this model.
             modelBuilder.Entity("ExternalJalmeRelBillOfMaterial", b =>

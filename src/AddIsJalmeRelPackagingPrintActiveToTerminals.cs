@@ -1,3 +1,4 @@
+using Data.Context.DbContexts;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
@@ -6,7 +7,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(global::Data.Context.DbContexts.AppDbContext))]
+    [DbContext(typeof(AppDbContext))]
     [Migration("20260512122637_AddIsJalmeRelPackagingPrintActiveToTerminals")]
     /// <inheritdoc />
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals : Migration

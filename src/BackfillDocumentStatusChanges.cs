@@ -1,10 +1,11 @@
+using Data.Context.DbContexts;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
-    [DbContext(typeof(global::Data.Context.DbContexts.AppDbContext))]
+    [DbContext(typeof(AppDbContext))]
     [Migration("20250801110900_BackfillDocumentStatusChanges")]
     public partial class BackfillDocumentStatusChanges : Migration
     {
