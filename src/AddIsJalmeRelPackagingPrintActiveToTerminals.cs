@@ -7,9 +7,9 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Migrations.Sqlite.Data.Migrations
 {
+    /// <inheritdoc />
     [DbContext(typeof(AppDbContext))]
     [Migration("20260512122637_AddIsJalmeRelPackagingPrintActiveToTerminals")]
-    /// <inheritdoc />
     public partial class AddIsJalmeRelPackagingPrintActiveToTerminals : Migration
     {
         /// <inheritdoc />
